@@ -17,7 +17,7 @@ namespace guixtwebservices
             string retval = "";
             try
             {
-                var client = new SftpClient(hostname, username, password);
+                using var client = new SftpClient(hostname, username, password);
                 client.Connect();
                 int counter = 1;
                 var files = client.ListDirectory(directory);
@@ -45,7 +45,7 @@ namespace guixtwebservices
             string retval = "";
             try
             {
-                var client = new SftpClient(hostname, username, password);
+                using var client = new SftpClient(hostname, username, password);
                 client.Connect();
                 using (var stream = new FileStream(savetopath, FileMode.Create, FileAccess.Write
                     ))
