@@ -41,7 +41,6 @@ namespace guixtwebservices
 
         public string DownloadFile(string hostname, string username, string password, string filename, string savetopath)
         {
-            string temppath = System.IO.Path.GetTempPath();
             string retval = "";
             try
             {
