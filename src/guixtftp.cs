@@ -46,8 +46,7 @@ namespace guixtwebservices
             {
                 using var client = new SftpClient(hostname, username, password);
                 client.Connect();
-                using (var stream = new FileStream(savetopath, FileMode.Create, FileAccess.Write
-                    ))
+                using (var stream = new FileStream(savetopath, FileMode.Create, FileAccess.Write))
                 {
                     client.DownloadFile(filename, stream);
                 }
