@@ -2,7 +2,6 @@ using Renci.SshNet;
 using Renci.SshNet.Sftp;
 using System;
 using System.IO;
-using Microsoft.VisualBasic;
 
 namespace guixtwebservices
 {
